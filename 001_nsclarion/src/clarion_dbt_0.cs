@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
-using ns_log;
 using ns_tools;
 
 //---!!! Dies ist eine generierte Datei - nicht ändern !!!---

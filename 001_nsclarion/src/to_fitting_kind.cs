@@ -5,6 +5,7 @@ using fastJSON;
 using System.Windows;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
+using ns_tools;
 using static ns_tools.ts_tools;
 namespace ns_clarion {
     [Table(Name = "fitting_kind" )]	

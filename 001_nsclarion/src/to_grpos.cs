@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data.Linq.Mapping;
 using System.Runtime;
 using System.Xml.Serialization;
-using ns_client;
-using ns_dlg;
 using ns_tools;
 
 namespace ns_clarion{

@@ -6,6 +6,7 @@ using System.Data.Linq.Mapping;
 using System;
 using System.Runtime.CompilerServices;
 
+using ns_tools;
 using static ns_tools.ts_tools;
 
 namespace ns_clarion {
