@@ -417,12 +417,13 @@ namespace ns_clarion {
 			Dim abstsation = tl + verlängerung;
 
 			// pos_t starts at the centre of the first tube row, measured from the left frame, and
-			// is then moved back by half the first header so that the loop can add half diameters.
+			// is then moved back by half the first header the loop visits, so that the loop can
+			// add half diameters.
 			Dim pos_t = (ra_sa_li - pa_ra_li) - raster_t * 0.5;
 			pos_t -= verlängerung * 0.5;
 
 			int inc = von_innen_zu_verteilen_rechts ? 1 : -1;
-			pos_t -= l_sammler_data_l[0].durchmesser * 0.5;
+			pos_t -= l_sammler_data_l[inc > 0 ? 0 : l_sammler_data_l.Count - 1].durchmesser * 0.5;
 			// Each step places a header centre at pos_t and advances by its full diameter plus
 			// BSAMMLERABV. The direction depends on von_innen_zu_verteilen_rechts.
 			step_range(0, l_sammler_data_l.Count - 1, inc, i => {
