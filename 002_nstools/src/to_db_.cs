@@ -61,6 +61,17 @@ namespace ns_tools
 		public Action<to_calc> modify_calc;
 
 		/// <summary>
+		/// The records of the table while it is kept loaded, e.g. as a static table.
+		/// </summary>
+		public List<to_db_> l_obj;
+
+		/// <summary>
+		/// How a calculated field (l_field_prop "idx_from") is read from the article that the
+		/// record's reference selects: field name → article number → value, or null when unknown.
+		/// </summary>
+		public Dictionary<string, Func<string, object>> l_id_access = new Dictionary<string, Func<string, object>>();
+
+		/// <summary>
 		/// Last step of create_prop: hands the finished description to the registry.
 		/// </summary>
 		public void finish_create_prop()
@@ -165,7 +176,27 @@ namespace ns_tools
 		/// </summary>
 		protected T do_id_access<T>(string field_name)
 		{
-			return default(T);
+			var p = prop();
+			var f = p.l_id_access.GetValueOrNull(field_name);
+			if (f == null)
+			{
+				return default(T);
+			}
+			var idx_field = (string)p.l_field_prop[field_name]["idx_from"];
+			var ids_field = (string)p.l_field_prop[idx_field]["id_from"];
+			var article = select_id((string)this[ids_field], (string)this[idx_field]);
+			var v = article == null ? null : f(article);
+			return v == null ? default(T) : (T)v;
+		}
+
+		/// <summary>
+		/// The entry of an article number list ("A1; B2; C3") that an index text selects, counted
+		/// from 0; null when the index is no number or outside the list.
+		/// </summary>
+		public static string select_id(string ids, string idx)
+		{
+			var l = ids.Split(';').Select(x => x.Trim()).ToArray();
+			return int.TryParse(idx.Trim(), NumberStyles.None, CultureInfo.InvariantCulture, out var i) && i < l.Length && l[i] != "" ? l[i] : null;
 		}
 
 		/// <summary>
