@@ -165,6 +165,15 @@ public class db_tests : IDisposable
 		k.arta_idx = "5";
 		Assert.Null(k.arta_desc);
 
+		var m = new to_material { lam_art_id = "4711", lam_art_idx = "0", rah_art_id = "1; 4711", rah_art_idx = "1" };
+		var c = new to_dbt_collector { art_id = "4711", art_idx = "0" };
+		ts_matdb.set_artikel(to_material.static_prop, "lam_art_idx", "lam_price", "lam_art_desc");
+		ts_matdb.set_artikel(to_material.static_prop, "rah_art_idx", "rah_price", "rah_art_desc");
+		ts_matdb.set_artikel(to_dbt_collector.static_prop, "art_idx", "price", "art_desc");
+		Assert.Equal(2.5, Dim_tools.dim2r(m.lam_price / Dim.currency));
+		Assert.Equal("Kupferrohr", m.rah_art_desc);
+		Assert.Equal(2.5, Dim_tools.dim2r((Dim)c["price"] / Dim.currency));
+
 		drop(to_coating.static_prop);
 		ts_db_tools.execute(ts_matdb.open(), "CREATE TABLE `" + to_coating.n_dbt + "` (`id` INT)");
 		names = "";

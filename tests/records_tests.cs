@@ -7,7 +7,7 @@ using Xunit;
 
 public class records_tests
 {
-	public static readonly Type[] a_record = typeof(to_kun).Assembly.GetTypes()
+	public static readonly Type[] a_record = typeof(to_kun).Assembly.GetTypes().Concat(typeof(ns_mat_classes.to_material).Assembly.GetTypes())
 		.Where(t => t.IsSubclassOf(typeof(to_db_)) && !t.IsAbstract).ToArray();
 
 	public static to_db_prop static_prop(Type t) => (to_db_prop)t.GetField("static_prop").GetValue(null);
@@ -33,7 +33,7 @@ public class records_tests
 	[Fact]
 	public void every_table_describes_itself()
 	{
-		Assert.Equal(18, a_record.Length);
+		Assert.Equal(28, a_record.Length);
 		foreach (var t in a_record)
 		{
 			var p = static_prop(t);

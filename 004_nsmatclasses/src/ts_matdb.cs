@@ -29,7 +29,15 @@ namespace ns_mat_classes
 		/// </summary>
 		public static readonly List<to_db_prop> l_static_dbt = new List<to_db_prop>
 		{
+			to_material.static_prop,
+			to_medium.static_prop,
 			to_kernrohr.static_prop,
+			to_dbt_collector.static_prop,
+			to_dbt_fin_form.static_prop,
+			to_dbt_functions.static_prop,
+			to_dbt_tables.static_prop,
+			to_dbt_tables_2d.static_prop,
+			to_dbt_string.static_prop,
 			to_lamelle.static_prop,
 			to_fitting_kind.static_prop,
 			to_fitting.static_prop,
