@@ -1,0 +1,12 @@
+namespace ns_wpf_ex
+{
+	/// <summary>
+	/// How a modal window was closed.
+	/// </summary>
+	public enum ModalResult
+	{
+		None,
+		OK,
+		Cancel,
+	}
+}
