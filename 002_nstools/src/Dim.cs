@@ -134,7 +134,7 @@ namespace ns_tools
 		}
 	}
 
-	public static class Dim_tools
+	public static partial class Dim_tools
 	{
 		/// <summary>
 		/// Rounds to 12 significant digits, which drops the representation noise of unit

@@ -9,7 +9,7 @@ namespace ns_tools
 	/// SQL commands over ODBC and the table operations on a to_db_prop: create, load, save, delete.
 	/// Every command runs between the two hooks.
 	/// </summary>
-	public static class ts_db_tools
+	public static partial class ts_db_tools
 	{
 		/// <summary>
 		/// Called before each SQL command with its connection and text.

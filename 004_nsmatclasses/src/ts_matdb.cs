@@ -171,6 +171,15 @@ namespace ns_mat_classes
 		}
 
 		/// <summary>
+		/// Whether the user may change the table's records: never in a read-only table, and only
+		/// with the right to change the database.
+		/// </summary>
+		public static bool may_change(to_db_prop p, to_sachbearbeiter user)
+		{
+			return !(p.l_dbt_prop.GetValueOrNull("readonly") is bool ro && ro) && user != null && user.allow_change_database;
+		}
+
+		/// <summary>
 		/// The loaded article of that number, or null.
 		/// </summary>
 		public static to_artikel find_artikel(string artikelnummer)
