@@ -20,8 +20,8 @@ public class db_tests : IDisposable
 	public db_tests()
 	{
 		ts_matdb.s_dbt_driver = "MariaDB Unicode";
-		ts_matdb.constr = "Driver={" + ts_matdb.s_dbt_driver + "};Server=" + env("NSWT_DB_HOST", "127.0.0.1") + ";Port=" + env("NSWT_DB_PORT", "3307")
-			+ ";Database=" + env("NSWT_DB_NAME", "nswt_test") + ";Uid=" + env("NSWT_DB_USER", "nswt") + ";Pwd=" + env("NSWT_DB_PASSWORD", "nswt") + ";";
+		ts_matdb.constr = ts_matdb.make_constr(env("NSWT_DB_HOST", "127.0.0.1"), env("NSWT_DB_PORT", "3307"), env("NSWT_DB_NAME", "nswt_test"),
+			env("NSWT_DB_USER", "nswt"), env("NSWT_DB_PASSWORD", "nswt"));
 		ts_matdb.connection = null;
 		ts_matdb.dbt_is_local = false;
 		ts_matdb.n_cache_dir = null;
@@ -105,6 +105,13 @@ public class db_tests : IDisposable
 		Assert.Equal(1, a.revision);
 		ts_matdb.delete(a);
 		Assert.Equal("Messing", ((to_börsenpreis)Assert.Single(ts_matdb.load_dbt(p))).Metallsorte);
+	}
+
+	[Fact]
+	public void connection_string_values_with_separators_are_braced()
+	{
+		Assert.Equal("Driver={MariaDB Unicode};Server=db;Port=3306;Database=wt;Uid=ich;Pwd={a;b}}c};",
+			ts_matdb.make_constr("db", "3306", "wt", "ich", "a;b}c"));
 	}
 
 	[Fact]

@@ -46,6 +46,16 @@ namespace ns_mat_classes
 		};
 
 		/// <summary>
+		/// The ODBC connection string for a server with the driver s_dbt_driver; a value with ; or
+		/// braces is put in braces.
+		/// </summary>
+		public static string make_constr(string server, string port, string database, string user, string password)
+		{
+			string v(string x) => x.IndexOfAny(new[] { ';', '{', '}' }) < 0 ? x : "{" + x.Replace("}", "}}") + "}";
+			return "Driver={" + s_dbt_driver + "};Server=" + v(server) + ";Port=" + v(port) + ";Database=" + v(database) + ";Uid=" + v(user) + ";Pwd=" + v(password) + ";";
+		}
+
+		/// <summary>
 		/// The open connection, opened from constr when there is none.
 		/// </summary>
 		public static OdbcConnection open()
