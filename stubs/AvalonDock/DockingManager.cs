@@ -2,7 +2,6 @@
 // program's calls: a DockingManager shows the panes of its layout side by side, each pane's panels
 // as tabs. No dragging, floating or saved layouts.
 using System.Collections.ObjectModel;
-using System.Collections.Specialized;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
