@@ -113,12 +113,13 @@ namespace ns_tools
 				var o = fill(p, row, ref i);
 				foreach (var j in l_join)
 				{
-					bool found = !(row[i] is DBNull);
-					var jo = fill(j.prop, row, ref i);
-					if (found)
+					// No joined row: its columns are passed over and no record is made for it.
+					if (row[i] is DBNull)
 					{
-						o[j.name] = jo;
+						i += columns(j.prop).Length;
+						continue;
 					}
+					o[j.name] = fill(j.prop, row, ref i);
 				}
 				res.Add(o);
 			}
