@@ -141,8 +141,7 @@ namespace ns_wt20
 		/// </summary>
 		public static void mnue_change_sabe_Click(object sender, RoutedEventArgs e)
 		{
-			var copy = (to_sachbearbeiter)sachbearbeiter.prop().create_dbt_object();
-			copy.copy_from(sachbearbeiter);
+			var copy = copy_of_sabe();
 			var frm = new frm_record(copy, "Anmeldedaten ändern",
 				to_sachbearbeiter.cn_name, to_sachbearbeiter.cn_name_short, to_sachbearbeiter.cn_prefix,
 				to_sachbearbeiter.cn_tel, to_sachbearbeiter.cn_email, to_sachbearbeiter.cn_remarks);
@@ -160,11 +159,20 @@ namespace ns_wt20
 			var frm = new frm_password();
 			if (frm.ShowModal() == ModalResult.OK)
 			{
-				var copy = (to_sachbearbeiter)sachbearbeiter.prop().create_dbt_object();
-				copy.copy_from(sachbearbeiter);
+				var copy = copy_of_sabe();
 				copy.password = frm.password;
 				save_sabe(copy);
 			}
+		}
+
+		/// <summary>
+		/// A copy of the logged-in user to edit; save_sabe takes it over once it is saved.
+		/// </summary>
+		static to_sachbearbeiter copy_of_sabe()
+		{
+			var copy = (to_sachbearbeiter)sachbearbeiter.prop().create_dbt_object();
+			copy.copy_from(sachbearbeiter);
+			return copy;
 		}
 
 		static void save_sabe(to_sachbearbeiter copy)
