@@ -69,11 +69,10 @@ public class db_tests : IDisposable
 	}
 
 	[Fact]
-	public void a_join_loads_the_joined_record()
+	public void a_join_creates_and_loads_the_joined_record()
 	{
 		drop(to_kun.static_prop);
 		drop(to_grpos.static_prop);
-		ts_matdb.create_dbt(to_kun.static_prop);
 		ts_matdb.create_dbt(to_grpos.static_prop);
 		var k = new to_kun { KDNR = 1042 };
 		ts_matdb.save(k);

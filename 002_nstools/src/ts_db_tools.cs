@@ -90,9 +90,16 @@ namespace ns_tools
 			return "`" + name + "`";
 		}
 
+		/// <summary>
+		/// Creates the table and the tables it joins.
+		/// </summary>
 		public static void create_table(OdbcConnection conn, to_db_prop p)
 		{
 			execute(conn, p.n_dbt_create);
+			foreach (var j in p.l_join ?? new List<to_db_join>())
+			{
+				create_table(conn, j.prop);
+			}
 		}
 
 		/// <summary>
