@@ -51,7 +51,8 @@ namespace ns_wt20
 		/// <summary>
 		/// Sets the connection in ts_matdb. Without ask the stored one is taken and the dialog
 		/// shows only when none is stored; with ask it always shows. OK only once the connection
-		/// opens. In local mode there is no server to ask for.
+		/// opens; Abbrechen puts back the settings in force before. In local mode there is no server
+		/// to ask for.
 		/// </summary>
 		public static ModalResult edit_connection(bool ask)
 		{
@@ -64,6 +65,7 @@ namespace ns_wt20
 				}
 				return ModalResult.OK;
 			}
+			var before = (ts_matdb.s_dbt_driver, ts_matdb.constr, ts_matdb.connection);
 			var d = WindowEx.read_program_ini(null, "connection") as Dictionary<string, object>;
 			if (!ask && d != null)
 			{
@@ -76,6 +78,7 @@ namespace ns_wt20
 				var frm = new frm_connection(d);
 				if (frm.ShowModal() != ModalResult.OK)
 				{
+					(ts_matdb.s_dbt_driver, ts_matdb.constr, ts_matdb.connection) = before;
 					return ModalResult.Cancel;
 				}
 				d = frm.values();
