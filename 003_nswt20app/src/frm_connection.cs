@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Controls;
 using ns_mat_classes;
 using ns_tools;
@@ -52,7 +53,7 @@ namespace ns_wt20
 		/// Sets the connection in ts_matdb. Without ask the stored one is taken and the dialog
 		/// shows only when none is stored; with ask it always shows. OK only once the connection
 		/// opens; Abbrechen puts back the settings in force before. In local mode there is no server
-		/// to ask for.
+		/// to ask for; in server mode the loaded tables are kept in the cache that local mode reads.
 		/// </summary>
 		public static ModalResult edit_connection(bool ask)
 		{
@@ -65,6 +66,7 @@ namespace ns_wt20
 				}
 				return ModalResult.OK;
 			}
+			ts_matdb.n_cache_dir = Directory.CreateDirectory(Path.Combine(Path.GetDirectoryName(Environment.GetCommandLineArgs()[0]), "dbt_cache")).FullName;
 			var before = (ts_matdb.s_dbt_driver, ts_matdb.constr, ts_matdb.connection);
 			var d = WindowEx.read_program_ini(null, "connection") as Dictionary<string, object>;
 			if (!ask && d != null)
