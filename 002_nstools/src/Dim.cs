@@ -120,7 +120,7 @@ namespace ns_tools
 		}
 
 		/// <summary>
-		/// SI value and unit, e.g. "0.025 m", "100000 kg*m^-1*s^-2" (1 bar), "12.5" without a dimension.
+		/// SI value and unit, e.g. "0.025 m", "100000 m^-1*kg*s^-2" (1 bar), "12.5" without a dimension.
 		/// </summary>
 		public override string ToString()
 		{
