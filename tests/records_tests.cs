@@ -118,6 +118,10 @@ public class records_tests
 		Assert.Equal(9, v.obj2odbc("id"));
 		Assert.Equal(12.0, Dim_tools.dim2r(v.kap_adia / Dim.mm));
 		Assert.Equal(4, v.anz_kap);
+		var free_text = (to_venturi)to_venturi.static_prop.create_dbt_object();
+		free_text.odbc2obj("name", "50.4.x");
+		free_text.finalize();
+		Assert.Equal(0, free_text.anz_kap);
 		Assert.Equal("", to_db_.get_string(DBNull.Value));
 		Assert.Equal("Mü", to_db_.get_string(new byte[] { 0x4d, 0xc3, 0xbc }));
 	}

@@ -344,14 +344,13 @@ public class to_venturi : to_db_ , ti_ini_dict {
     /// </summary>
     private void finalize_ex() {
         string[] j=ts_tools.split(name, ".");
-        // With any other part count the three values stay as they were, which is 0 for a new
-        // record.
-        if(j.Length==3) {
-            // Int32.Parse throws FormatException if a part is not an integer, so such a name makes
-            // finalize throw.
-            anschl_adia = Int32.Parse(j[0])*Dim.mm;
-            anz_kap = Int32.Parse(j[1]);
-            kap_adia = Int32.Parse(j[2])*Dim.mm;
+        // With any other part count, or a part that is not an integer, the three values stay as
+        // they were, which is 0 for a new record.
+        int i_anschl_adia, i_anz_kap, i_kap_adia;
+        if(j.Length==3 && Int32.TryParse(j[0], out i_anschl_adia) && Int32.TryParse(j[1], out i_anz_kap) && Int32.TryParse(j[2], out i_kap_adia)) {
+            anschl_adia = i_anschl_adia*Dim.mm;
+            anz_kap = i_anz_kap;
+            kap_adia = i_kap_adia*Dim.mm;
         }
     }
 
