@@ -136,6 +136,9 @@ FLUCHTEND=1
 		c.skizze._[0] = "changed";
 		Assert.Equal(10, z.daten.KREISE);
 		Assert.Equal("a", z.skizze._[0]);
+		c.daten.EINDURCH2 = c.daten.AUSDURCH2 = 20 * Dim.mm;
+		c.finalize();
+		Assert.Equal(new[] { 0, 1 }, c.a_sammler);
 	}
 
 	[Fact]

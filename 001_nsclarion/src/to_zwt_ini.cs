@@ -142,7 +142,7 @@ namespace ns_clarion {
 		/// calls it last, so a caller that edits daten afterwards must run it again before using
 		/// the header lists or positions.
 		/// </summary>
-		void finalize() {
+		public void finalize() {
 			// These values are reset before pre_finalize runs, so the hook starts from the
 			// defaults and may overwrite them. Setting them after the hook would discard what the
 			// hook chose.
