@@ -202,7 +202,7 @@ FLUCHTEND=1
 		var text = fastJSON.JSON.ToNiceJSON(o);
 		Assert.Contains("\n", text);
 		Assert.Equal(fastJSON.JSON.ToNiceJSON(fastJSON.JSON.Parse(text)), text);
-		fastJSON.JSON.RegisterCustomType(typeof(Dim), d => d.ToString(), s => (Dim)0d);
+		fastJSON.JSON.RegisterCustomType(typeof(Dim), d => d.ToString(), s => Dim.parse(s));
 		Assert.Contains("\"0.025 m\"", fastJSON.JSON.ToNiceJSON(new System.Collections.Generic.Dictionary<string, object> { ["d"] = 25 * Dim.mm }));
 	}
 }

@@ -128,6 +128,24 @@ namespace ns_tools
 			return (value.ToString("G15", CultureInfo.InvariantCulture) + " " + string.Join("*", units)).TrimEnd();
 		}
 
+		/// <summary>
+		/// The quantity that ToString wrote, e.g. "0.025 m" or "100000 m^-1*kg*s^-2".
+		/// </summary>
+		public static Dim parse(string s)
+		{
+			var a_part = s.Split(' ');
+			var a_exp = new int[a_base.Length];
+			if (a_part.Length > 1)
+			{
+				foreach (var u in a_part[1].Split('*'))
+				{
+					var a_u = u.Split('^');
+					a_exp[Array.IndexOf(a_base, a_u[0])] = a_u.Length > 1 ? int.Parse(a_u[1], CultureInfo.InvariantCulture) : 1;
+				}
+			}
+			return new Dim(double.Parse(a_part[0], CultureInfo.InvariantCulture), a_exp);
+		}
+
 		internal Dim with_value(double v, Func<int, int> f_exp)
 		{
 			return new Dim(v, a_exp.Select(f_exp).ToArray());

@@ -126,7 +126,7 @@ namespace ns_wt20_app
 
 			fastJSON.JSON.RegisterCustomType( typeof( Dim ),
 				_ => _.ToString(),
-				s => (Dim)0d
+				s => Dim.parse( s )
 			);
 
 			ns_wpf_ex.ts_wpf_tools.set_frm_props = ts_wt_main.set_frm_props;
