@@ -1143,9 +1143,10 @@ namespace ns_tools
 			}
 			else
 			{
-				// From another thread the action is only queued; this method returns before it
-				// runs, so exception is still null here and a failure in the action is swallowed.
-				ui_obj.Dispatcher.InvokeAsync((Action)(() => wrap()));
+				// From another thread the action is only queued and this method returns before it
+				// runs; BeginInvoke raises a failure in the action on the UI thread, where the
+				// dispatcher's unhandled-exception handling reports it.
+				ui_obj.Dispatcher.BeginInvoke((Action)(() => action?.Invoke()));
 			}
 
 			// Rethrowing with throw exception resets the stack trace to this method.
