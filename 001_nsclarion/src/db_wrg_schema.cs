@@ -919,11 +919,10 @@ namespace ns_clarion
 
 			pos.extract_dict( d );
 
-			// d_content still holds the legacy block here; if "content" is absent, that block is
-			// applied a second time, which gives the same result.
-			ts_tools.try_get_dict( d, en_content, ref d_content );
-
-			pos.extract_dict( d_content );var l_kids =
+			// d_content still holds the legacy block here, so the "content" pass runs only when
+			// the node has a "content" block; otherwise the legacy values would overwrite the flat keys.
+			if( ts_tools.try_get_dict( d, en_content, ref d_content ) )
+				pos.extract_dict( d_content );var l_kids =
 				new List <Dictionary <string,
 					object> >();
 
