@@ -409,10 +409,10 @@ namespace ns_clarion {
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_WT_AUSF", DbType="VARCHAR(4) NOT NULL DEFAULT ''")]
 		public string WT_AUSF
 		{
-			get { return this._WT_AUSF; }
+			get { return this._WT_AUSF.TrimEnd(); }
 			set
 			{
-                var clipped = ts_tools.cut_utf8_bytes(value, 4);
+                var clipped = ts_tools.cut_utf8_bytes(value.TrimEnd(), 4);
 				if ((clipped != this._WT_AUSF))
 				{
 					this._WT_AUSF = clipped;
