@@ -60,9 +60,9 @@ public class to_snippet: to_db_, ti_ini_dict {
             ") COMMENT="+quote_sql_string(res.dbt_comment)+";";
 
         res.l_dbt_prop=new Dictionary<string,object>{ 
-            { "comment",dbt_comment },
+            { "comment",res.dbt_comment },
             { "sort",cn_name },
-            { "title",dbt_comment }
+            { "title",res.dbt_comment }
         };
 
         res.a_field=new string[]{
