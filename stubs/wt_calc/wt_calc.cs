@@ -1,8 +1,8 @@
-// Stand-in for the heat-exchanger calculation application, which the first commit only points at
+// Stand-in for the heat-exchanger calculation application, which the program only points at
 // (namespace ns_wt_calc: the Vorgang list and panes, positions, calculation options, the schema
 // editor, the air-side pressure drop, printing). Nothing describes its work, so these are plain
 // stand-ins that let the program start and run: an empty Vorgang list, windows that say what they
-// stand for, and hooks that change nothing. The files are compiled into the program (003).
+// stand for, and hooks that change nothing. The files are compiled into the program (ns_wt20_app).
 using System;
 using System.Collections.Generic;
 using System.Windows;
