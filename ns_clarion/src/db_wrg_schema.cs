@@ -727,8 +727,6 @@ namespace ns_clarion
 		public override bool
 		is_loaded( string field_name )
 			{
-			string fn = ts_tools.lostr( field_name );
-
 			return base.is_loaded( field_name );
 			}
 

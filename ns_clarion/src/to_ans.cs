@@ -83,7 +83,7 @@ namespace ns_clarion
     };
 
     if (res.l_field_prop == null)   res.l_field_prop = new Dictionary<string, Dictionary<string, object>>();
-    var l_field_prop = (Dictionary<string, Dictionary<string, object>>) res.l_field_prop;
+    var l_field_prop = res.l_field_prop;
 
     // Dictionary.Add throws ArgumentException on a duplicate key. Running create_prop twice on the
     // same prop object, or passing in an l_field_prop that already holds these keys, fails here.

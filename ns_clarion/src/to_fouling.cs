@@ -433,9 +433,9 @@ public class to_fouling : to_db_ , ti_ini_dict {
         ts_tools.set_dict(res, cn_name, _name);
         ts_tools.set_dict(res, cn_comment, _comment);
         // Stored as a plain double in m2*K/W, the same unit extract_dict reads back.
-        ts_tools.set_dict(res, cn_widerstand, (double?)_widerstand);
-        ts_tools.set_dict(res, cn_innen, (bool?)_innen);
-        ts_tools.set_dict(res, cn_active, (bool?)_active);
+        ts_tools.set_dict(res, cn_widerstand, _widerstand);
+        ts_tools.set_dict(res, cn_innen, _innen);
+        ts_tools.set_dict(res, cn_active, _active);
         return res;
     }
 

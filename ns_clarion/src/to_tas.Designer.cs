@@ -123,7 +123,7 @@ namespace ns_clarion {
             if (res.l_field_prop == null)
                 res.l_field_prop =
                     new Dictionary<string, Dictionary<string, object>>();
-            var l_field_prop = (Dictionary<string, Dictionary<string, object>>)res.l_field_prop;
+            var l_field_prop = res.l_field_prop;
             l_field_prop.Add("id", new Dictionary<string, object>() { {"type_name", "int"} });
             l_field_prop.Add("revision", new Dictionary<string, object>() { {"comment", "revision counter"}, {"type_name", "int"} });
             l_field_prop.Add(cn_AUFTRAG, new Dictionary<string, object>() { {"max_len", 15 }, {"head", "Auftrag" }, {"type_name", "string"} });

@@ -514,10 +514,10 @@ public class to_venturi : to_db_ , ti_ini_dict {
         ts_tools.set_dict(res, cn_name, _name);
         ts_tools.set_dict(res, cn_comment, _comment);
         // Stored as a plain double in kilograms, the same unit extract_dict reads back.
-        ts_tools.set_dict(res, cn_gewicht, (double?)_gewicht);
+        ts_tools.set_dict(res, cn_gewicht, _gewicht);
         ts_tools.set_dict(res, cn_art_idx, _art_idx);
         ts_tools.set_dict(res, cn_art_id, _art_id);
-        ts_tools.set_dict(res, cn_active, (bool?)_active);
+        ts_tools.set_dict(res, cn_active, _active);
         return res;
     }
 

@@ -277,7 +277,7 @@ namespace ns_clarion {
 			Dim re = daten.RA_SA_RE;
 			// For a direct evaporator with VENTMA set, VENTMA_X replaces the frame-to-header
 			// distance on the inlet side only.
-			if (daten.MEDKEY == "D" && daten.VENTMA) {
+			if (daten.MEDKEY == MEDKEY_direktverdampfer && daten.VENTMA) {
 				if (eintritt_rechts) {
 					re = daten.VENTMA_X;
 				} else {
@@ -353,7 +353,7 @@ namespace ns_clarion {
 					// The left side is the inlet unless eintritt_rechts is set. The right side is
 					// always the opposite.
 					sdata.is_eintritt = (is_links ^ eintritt_rechts);
-					sdata.is_venturi = (sdata.is_eintritt && daten.MEDKEY == "D");
+					sdata.is_venturi = (sdata.is_eintritt && daten.MEDKEY == MEDKEY_direktverdampfer);
 					// The connection top/bottom, the free-pipe count and the frame height all flip
 					// together with is_mirror. That keeps rohre_frei and the frame height on the
 					// same end as the connection.

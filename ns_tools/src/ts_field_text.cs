@@ -108,7 +108,7 @@ namespace ns_tools
 			var type_name = (string)r.prop().l_field_prop[field_name]["type_name"];
 			if (!is_number(type_name))
 			{
-				r[field_name] = type_name == "bool" ? (object)bool.Parse(text) : text;
+				r[field_name] = type_name == "bool" ? bool.Parse(text) : text;
 				return;
 			}
 			var d = double.Parse(text, NumberStyles.Float, fmt ?? CultureInfo.CurrentCulture) * field_unit(r.prop(), field_name);

@@ -226,7 +226,7 @@ namespace ns_tools
 		{
 			if (d.TryGetValue(key, out var o))
 			{
-				value = (int)System.Convert.ToInt32(o);
+				value = System.Convert.ToInt32(o);
 				return true;
 			}
 			return false;
@@ -235,7 +235,7 @@ namespace ns_tools
 		{
 			if (d.TryGetValue(key, out var o))
 			{
-				value = (uint)System.Convert.ToUInt32(o);
+				value = System.Convert.ToUInt32(o);
 				return true;
 			}
 			return false;
@@ -262,7 +262,7 @@ namespace ns_tools
 		{
 			if (d.TryGetValue(key, out var o))
 			{
-				value = (long)System.Convert.ToInt64(o);
+				value = System.Convert.ToInt64(o);
 				return true;
 			}
 			return false;
@@ -271,7 +271,7 @@ namespace ns_tools
 		{
 			if (d.TryGetValue(key, out var o))
 			{
-				value = (ulong)System.Convert.ToUInt64(o);
+				value = System.Convert.ToUInt64(o);
 				return true;
 			}
 			return false;
@@ -433,7 +433,7 @@ namespace ns_tools
 		{
 			if (d.TryGetValue(key, out var o))
 			{
-				value = (int)System.Convert.ToInt32(o);
+				value = System.Convert.ToInt32(o);
 				return true;
 			}
 			return false;
@@ -442,7 +442,7 @@ namespace ns_tools
 		{
 			if (d.TryGetValue(key, out var o))
 			{
-				value = (uint)System.Convert.ToUInt32(o);
+				value = System.Convert.ToUInt32(o);
 				return true;
 			}
 			return false;
@@ -469,7 +469,7 @@ namespace ns_tools
 		{
 			if (d.TryGetValue(key, out var o))
 			{
-				value = (long)System.Convert.ToInt64(o);
+				value = System.Convert.ToInt64(o);
 				return true;
 			}
 			return false;
@@ -478,7 +478,7 @@ namespace ns_tools
 		{
 			if (d.TryGetValue(key, out var o))
 			{
-				value = (ulong)System.Convert.ToUInt64(o);
+				value = System.Convert.ToUInt64(o);
 				return true;
 			}
 			return false;
@@ -534,7 +534,7 @@ namespace ns_tools
 			// A null value leaves an existing entry in place; use reset_dict to remove it.
 			if (value != null)
 			{
-				d[key] = (object)value;
+				d[key] = value;
 			}
 		}
 
@@ -542,42 +542,42 @@ namespace ns_tools
 		{
 			if (value != null)
 			{
-				d[key] = (object)value;
+				d[key] = value;
 			}
 		}
 		public static void set_dict(Dictionary<string, object> d, string key, uint? value)
 		{
 			if (value != null)
 			{
-				d[key] = (object)value;
+				d[key] = value;
 			}
 		}
 		public static void set_dict(Dictionary<string, object> d, string key, long? value)
 		{
 			if (value != null)
 			{
-				d[key] = (object)value;
+				d[key] = value;
 			}
 		}
 		public static void set_dict(Dictionary<string, object> d, string key, ulong? value)
 		{
 			if (value != null)
 			{
-				d[key] = (object)value;
+				d[key] = value;
 			}
 		}
 		public static void set_dict(Dictionary<string, object> d, string key, double? value)
 		{
 			if (value != null)
 			{
-				d[key] = (object)value;
+				d[key] = value;
 			}
 		}
 		public static void set_dict(Dictionary<string, object> d, string key, string value)
 		{
 			if (value != null)
 			{
-				d[key] = (object)value;
+				d[key] = value;
 			}
 		}
 		public static void set_dict(Dictionary<string, object> d, string key, DateTime? value)
@@ -585,7 +585,7 @@ namespace ns_tools
 			if (value != null)
 			{
 				// Stored as Ticks so that try_get_dict can read it back with Convert.ToInt64.
-				d[key] = (object)((DateTime)value).Ticks;
+				d[key] = ((DateTime)value).Ticks;
 			}
 		}
 
@@ -593,7 +593,7 @@ namespace ns_tools
 		{
 			if (value != null)
 			{
-				d[key] = (object)((tr_angle)value).deg;
+				d[key] = ((tr_angle)value).deg;
 			}
 		}
 
@@ -603,14 +603,14 @@ namespace ns_tools
 			{
 				// Stored as a plain number in units of dim; try_get_dict multiplies by the same
 				// dim to rebuild the value.
-				d[key] = (object)Dim_tools.dim2r(value / dim);
+				d[key] = Dim_tools.dim2r(value / dim);
 			}
 		}
 		public static void set_dict_celsius(Dictionary<string, object> d, string key, Dim value)
 		{
 			if (value != null)
 			{
-				d[key] = (object)Dim_tools.as_celsius(value);
+				d[key] = Dim_tools.as_celsius(value);
 			}
 		}
 		public static void set_dict(Dictionary<string, object> d, string key, tr_min_max<Dim> value, Dim dim)
@@ -625,7 +625,7 @@ namespace ns_tools
 		{
 			if (value != null)
 			{
-				d[key] = (object)value;
+				d[key] = value;
 			}
 		}
 
@@ -633,7 +633,7 @@ namespace ns_tools
 		{
 			if (value != null)
 			{
-				d[key] = (object)value;
+				d[key] = value;
 			}
 		}
 
@@ -1139,14 +1139,14 @@ namespace ns_tools
 			}
 			else if (Thread.CurrentThread == ui_obj.Dispatcher.Thread)
 			{
-				ui_obj.Dispatcher.Invoke(DispatcherPriority.Render, (Action)(() => wrap()));
+				ui_obj.Dispatcher.Invoke(DispatcherPriority.Render, () => wrap());
 			}
 			else
 			{
 				// From another thread the action is only queued and this method returns before it
 				// runs; BeginInvoke raises a failure in the action on the UI thread, where the
 				// dispatcher's unhandled-exception handling reports it.
-				ui_obj.Dispatcher.BeginInvoke((Action)(() => action?.Invoke()));
+				ui_obj.Dispatcher.BeginInvoke(() => action?.Invoke());
 			}
 
 			// Rethrowing with throw exception resets the stack trace to this method.

@@ -276,12 +276,11 @@ namespace ns_wt20_app
 
 			Menu mainMenu = new Menu();
 
-			bool isLocal = dbt_is_local;
 			MenuItem mnuFile = new MenuItem() { Header = "Datei" };
 			mnuFile.SubmenuOpened += mit_file_activated;
 			mainMenu.Items.Add(mnuFile);
 
-			if (!isLocal) {
+			if (!dbt_is_local) {
 				ts_wt_main.add_mnue(mnuFile,
 					"Anmelden",
 					mnue_login_Click );
@@ -520,8 +519,6 @@ namespace ns_wt20_app
 		{
 			if (ts_wt_main.try_close_all( ))
 			{
-				var dbt = to_db_prop.l_dbt;
-
 				Shutdown( );
 			}
 			else
