@@ -99,11 +99,11 @@ namespace ns_clarion
 				if( res == static_prop )
 					res.create_dbt_object = ts_tools.create_object<to_wrg_schema>;
 				else
-					res.create_dbt_object = () => { var dbx = ts_tools.create_object<to_wrg_schema>();
+					res.create_dbt_object = () => { var obj = ts_tools.create_object<to_wrg_schema>();
 
-					    dbx.dynamic_prop = res;
+					    obj.dynamic_prop = res;
 
-					    return dbx;
+					    return obj;
 					    };
 				}
 
@@ -389,24 +389,24 @@ namespace ns_clarion
 			// The source must be a to_wrg_schema; any other type throws InvalidCastException.
 			// Backing fields are copied directly, so no change notifications fire, and the dirty
 			// flag is copied from the source as well.
-			var src1 = ( to_wrg_schema )src0;
+			var src = ( to_wrg_schema )src0;
 
-			base.copy_from( src1 );
+			base.copy_from( src );
 
-			_key = src1._key;
-			_name = src1._name;
-			_comment = src1._comment;
-			_terminate = src1._terminate;
-			_img_name = src1._img_name;
-			_svg_x = src1._svg_x;
-			_svg_y = src1._svg_y;
-			_svg_scale = src1._svg_scale;
-			_svg_content = src1._svg_content;
-			_layout_json = src1._layout_json;
-			_usage = src1._usage;
-			_template = src1._template;
-			_active = src1._active;
-			dirty = src1.dirty;
+			_key = src._key;
+			_name = src._name;
+			_comment = src._comment;
+			_terminate = src._terminate;
+			_img_name = src._img_name;
+			_svg_x = src._svg_x;
+			_svg_y = src._svg_y;
+			_svg_scale = src._svg_scale;
+			_svg_content = src._svg_content;
+			_layout_json = src._layout_json;
+			_usage = src._usage;
+			_template = src._template;
+			_active = src._active;
+			dirty = src.dirty;
 			}
 
 		public override
@@ -841,9 +841,9 @@ namespace ns_clarion
 			where T : to_vorgang_position_,
 			new()
 			{
-			var o_0 = ts_tools.create_object <T>();
+			var prototype = ts_tools.create_object <T>();
 
-			l_create.Add( o_0.type(),
+			l_create.Add( prototype.type(),
 					ts_tools.create_object <T> );
 			}
 
@@ -882,14 +882,14 @@ namespace ns_clarion
 			res[ en_content ] = pos.as_dict();if( !ts_tools.IsNullOrEmpty( l_kids ) )
 				{
 
-				var l_res_0 =
+				var l_kid_dicts =
 					new List <Dictionary <string,
 						object> >();
 
 				foreach( var kid in l_kids )
-					l_res_0.Add( kid.as_dict() );
+					l_kid_dicts.Add( kid.as_dict() );
 
-				res[ en_kids ] = l_res_0;}
+				res[ en_kids ] = l_kid_dicts;}
 
 			return res;}
 
@@ -937,7 +937,7 @@ namespace ns_clarion
 			this.l_kids = new List <tle_pos_tree>();foreach( var d in l )
 				{
 
-				var tlp = new tle_pos_tree();
+				var kid = new tle_pos_tree();
 
-				tlp.extract_dict( d );this.l_kids.Add( tlp );}}} // End class "tle_pos_tree".
+				kid.extract_dict( d );this.l_kids.Add( kid );}}} // End class "tle_pos_tree".
 }

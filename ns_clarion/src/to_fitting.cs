@@ -45,7 +45,7 @@ namespace ns_clarion {
         // other res, each created object gets res as its dynamic_prop, so prop() returns that
         // instance instead of static_prop.
         if (res == static_prop) res.create_dbt_object = ts_tools.create_object<to_fitting>;
-        else res.create_dbt_object = () => { var cc = ts_tools.create_object<to_fitting>(); cc.dynamic_prop = res; return cc; };
+        else res.create_dbt_object = () => { var obj = ts_tools.create_object<to_fitting>(); obj.dynamic_prop = res; return obj; };
       }
       if (string.IsNullOrWhiteSpace(res.n_dbt)) res.n_dbt = n_dbt;
       if (string.IsNullOrWhiteSpace(res.dbt_comment)) res.dbt_comment = dbt_comment;

@@ -37,7 +37,7 @@ namespace ns_clarion {
                 // through prop(); any other prop object is captured in the factory so the objects
                 // it creates report that prop instead.
                 if (object.ReferenceEquals(res, static_prop)) res.create_dbt_object = ns_tools.ts_tools.create_object<to_fitting_kind>;
-                else res.create_dbt_object = () => { var dbt = ns_tools.ts_tools.create_object<to_fitting_kind>(); dbt.dynamic_prop = res; return dbt; };
+                else res.create_dbt_object = () => { var obj = ns_tools.ts_tools.create_object<to_fitting_kind>(); obj.dynamic_prop = res; return obj; };
             } // if create_dbt_object == null
             if (string.IsNullOrWhiteSpace(res.n_dbt)) res.n_dbt = to_fitting_kind.n_dbt;
             if (string.IsNullOrWhiteSpace(res.dbt_comment)) res.dbt_comment = to_fitting_kind.dbt_comment;

@@ -36,7 +36,7 @@ public static to_db_prop create_prop(to_db_prop res=null)
    // dynamic_prop on each new object, so prop() on the object returns the prop it was created
    // from.
    if(null==res.create_dbt_object)    if(res==static_prop)    res.create_dbt_object=ts_tools.create_object<to_grpos>;
-   else    res.create_dbt_object=()=>{var res_=ts_tools.create_object<to_grpos>();res_.dynamic_prop=res;return res_;};
+   else    res.create_dbt_object=()=>{var obj=ts_tools.create_object<to_grpos>();obj.dynamic_prop=res;return obj;};
    if(string.IsNullOrWhiteSpace(res.n_dbt))    res.n_dbt="grpos";
    if(string.IsNullOrWhiteSpace(res.dbt_comment))    res.dbt_comment="Baugrößen (Pos)";
    if(string.IsNullOrWhiteSpace(res.n_dbt_create))    res.n_dbt_create="CREATE TABLE IF NOT EXISTS `"+res.n_dbt+"` ("+

@@ -96,7 +96,7 @@ namespace ns_clarion {
           res.create_dbt_object = (() => ts_tools.create_object<to_kun>());
         else
           // dynamic instance: instance-dependent dynamic calculated properties
-          res.create_dbt_object = (() => { var res_obj = ts_tools.create_object<to_kun>(); res_obj.dynamic_prop = res; return res_obj; });
+          res.create_dbt_object = (() => { var obj = ts_tools.create_object<to_kun>(); obj.dynamic_prop = res; return obj; });
       }
       // A blank or whitespace-only name counts as unset and is replaced, the same as null.
       if (string.IsNullOrWhiteSpace(res.n_dbt))

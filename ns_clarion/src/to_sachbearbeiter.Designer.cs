@@ -41,9 +41,9 @@ namespace ns_clarion
                 if( res == static_prop) res.create_dbt_object = ts_tools.create_object<to_sachbearbeiter>;
                 else res.create_dbt_object = delegate()
                 {
-                    to_sachbearbeiter res1 = ts_tools.create_object<to_sachbearbeiter>();
-                    res1.dynamic_prop = res;
-                    return res1;
+                    to_sachbearbeiter obj = ts_tools.create_object<to_sachbearbeiter>();
+                    obj.dynamic_prop = res;
+                    return obj;
                 };
             }
             if( string.IsNullOrWhiteSpace( res.n_dbt)) res.n_dbt = n_dbt;

@@ -160,12 +160,12 @@ namespace ns_clarion
             // Throws InvalidCastException if the source is of another type. Raw fields are copied
             // directly, bypassing the setters and their change notifications, and the dirty state
             // is taken from the source.
-            to_skizzen v = (to_skizzen)src0;
-            base.copy_from(v);
-            _KEY = v._KEY;
-            _TITLE = v._TITLE;
-            _TEXT = v._TEXT;
-            this.dirty = v.dirty;
+            to_skizzen src = (to_skizzen)src0;
+            base.copy_from(src);
+            _KEY = src._KEY;
+            _TITLE = src._TITLE;
+            _TEXT = src._TEXT;
+            this.dirty = src.dirty;
         }
         public override object this[string field_name]
         {
@@ -624,19 +624,19 @@ namespace ns_clarion
             // Throws InvalidCastException if the source is of another type. Raw fields are copied
             // directly, so no change notifications fire and the dirty state is taken from the
             // source.
-            to_coating v = (to_coating)src0;
-            base.copy_from(v);
-            _key = v._key;
-            _name = v._name;
-            _typ_suffix = v._typ_suffix;
-            _comment = v._comment;
-            _dicke = v._dicke;
-            _wleitf = v._wleitf;
-            _weight_m2 = v._weight_m2;
-            _price_m2 = v._price_m2;
-            _prefab = v._prefab;
-            _active = v._active;
-            this.dirty = v.dirty;
+            to_coating src = (to_coating)src0;
+            base.copy_from(src);
+            _key = src._key;
+            _name = src._name;
+            _typ_suffix = src._typ_suffix;
+            _comment = src._comment;
+            _dicke = src._dicke;
+            _wleitf = src._wleitf;
+            _weight_m2 = src._weight_m2;
+            _price_m2 = src._price_m2;
+            _prefab = src._prefab;
+            _active = src._active;
+            this.dirty = src.dirty;
         }
         public override object this[string field_name]
         {

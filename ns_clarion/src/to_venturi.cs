@@ -63,7 +63,7 @@ public class to_venturi : to_db_ , ti_ini_dict {
             // only holds for a later call that passes static_prop itself; records from the static
             // description carry no dynamic_prop and prop() then falls back to static_prop.
             if(res==static_prop) res.create_dbt_object = ts_tools.create_object<to_venturi>;
-            else res.create_dbt_object = ()=>{ to_venturi res_=ts_tools.create_object<to_venturi>();res_.dynamic_prop = res;return res_;};
+            else res.create_dbt_object = ()=>{ to_venturi obj=ts_tools.create_object<to_venturi>();obj.dynamic_prop = res;return obj;};
         } // generate(out_hardcoded_ctor)
         if(string.IsNullOrWhiteSpace(res.n_dbt)) res.n_dbt = n_dbt;
         if(string.IsNullOrWhiteSpace(res.dbt_comment)) res.dbt_comment = dbt_comment;

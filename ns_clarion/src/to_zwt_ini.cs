@@ -2412,8 +2412,8 @@ namespace ns_clarion {
 			/// still rounds up. Example: 42.4996 mm → 42.5006 → 43, taking round_i as
 			/// round-half-up.
 			/// </summary>
-			static public int as_rounded_mm(Dim mm) {
-				return round_i(dim2r(mm/Dim.mm + (Dim)0.001));
+			static public int as_rounded_mm(Dim length) {
+				return round_i(dim2r(length/Dim.mm + (Dim)0.001));
 			}
 			/// <summary>
 			/// The key joins the dimension text and the whole-mm diameter. Example: a 42 mm header

@@ -12,7 +12,7 @@ namespace ns_mat_classes {
     public static to_db_prop create_id_prop<T>(to_db_prop res, string n_dbt, string dbt_comment) where T : to_db_, new() {
       if (res == null) res = new to_db_prop();
       if (res.dbt_type == null) res.dbt_type = typeof(T);
-      if (res.create_dbt_object == null) res.create_dbt_object = () => { var cc = create_object<T>(); cc.dynamic_prop = res; return cc; };
+      if (res.create_dbt_object == null) res.create_dbt_object = () => { var obj = create_object<T>(); obj.dynamic_prop = res; return obj; };
       if (string.IsNullOrWhiteSpace(res.n_dbt)) res.n_dbt = n_dbt;
       if (string.IsNullOrWhiteSpace(res.dbt_comment)) res.dbt_comment = dbt_comment;
       if (string.IsNullOrWhiteSpace(res.n_dbt_create))

@@ -23,7 +23,7 @@ namespace ns_mat_classes {
     public static to_db_prop create_prop(to_db_prop res = null) {
       if (res == null) res = new to_db_prop();
       if (res.dbt_type == null) res.dbt_type = typeof(to_material);
-      if (res.create_dbt_object == null) res.create_dbt_object = () => { var cc = ts_tools.create_object<to_material>(); cc.dynamic_prop = res; return cc; };
+      if (res.create_dbt_object == null) res.create_dbt_object = () => { var obj = ts_tools.create_object<to_material>(); obj.dynamic_prop = res; return obj; };
       if (string.IsNullOrWhiteSpace(res.n_dbt)) res.n_dbt = n_dbt;
       if (string.IsNullOrWhiteSpace(res.dbt_comment)) res.dbt_comment = dbt_comment;
       // price and art_desc are calculated from the article that art_idx selects, so they have no column.

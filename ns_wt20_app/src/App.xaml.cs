@@ -434,16 +434,16 @@ namespace ns_wt20_app
 
 			gr_main.Children.Add( mainMenu );
 
-			ns_wpf_db.ts_dbt_tools.l_dbt_viewer[ "skizze" ] = ( oo ) =>
+			ns_wpf_db.ts_dbt_tools.l_dbt_viewer[ "skizze" ] = ( value ) =>
 			{
-				string fna = ( string )oo;
-				ts_wt_main.show_skizze( fna );
+				string text = ( string )value;
+				ts_wt_main.show_skizze( text );
 			};
 
-			ns_wpf_db.ts_dbt_tools.l_dbt_viewer[ "svg" ] = ( oo ) =>
+			ns_wpf_db.ts_dbt_tools.l_dbt_viewer[ "svg" ] = ( value ) =>
 			{
-				string fna = ( string )oo;
-				ts_wt_main.show_svg( fna );
+				string markup = ( string )value;
+				ts_wt_main.show_svg( markup );
 			};
 
 
@@ -539,21 +539,21 @@ namespace ns_wt20_app
 
 		MenuItem add_mnu_dbt( string header, to_db_prop c_dbt, bool restart = true )
 		{
-			MenuItem mnue_dbt_material = new MenuItem( ) { Header = header };
+			MenuItem mnue_table = new MenuItem( ) { Header = header };
 			if (restart)
 
-				mnue_dbt_material.Click +=
+				mnue_table.Click +=
 					new System.Windows.RoutedEventHandler( mit_dbt_edit_restart );
 
 			else
 
-				mnue_dbt_material.Click +=
+				mnue_table.Click +=
 					new System.Windows.RoutedEventHandler( mit_dbt_edit_silent );
 
-			mnue_dbt_material.Tag = c_dbt;
-			ts_wt_main.mnue_dbt.Items.Add( mnue_dbt_material );
+			mnue_table.Tag = c_dbt;
+			ts_wt_main.mnue_dbt.Items.Add( mnue_table );
 
-			return mnue_dbt_material;
+			return mnue_table;
 		}
 
 		private void mnue_settings_options_Click( object sender, RoutedEventArgs e )
@@ -630,8 +630,8 @@ namespace ns_wt20_app
 
 		private void mit_edit_file( object sender, System.Windows.RoutedEventArgs e )
 		{
-			Action<ts_wpf_tools.frm_prompt> fm;
-			fm = ( frm ) =>
+			Action<ts_wpf_tools.frm_prompt> modify_frm;
+			modify_frm = ( frm ) =>
 			{
 				frm.edt_prompt.f_supply_menu =
 				( ti_tbx, ctx ) =>
@@ -677,7 +677,7 @@ namespace ns_wt20_app
 						fd.FileName,
 						"",
 						true,
-						fm ) == ModalResult.OK)
+						modify_frm ) == ModalResult.OK)
 					{
 
 					}
@@ -692,11 +692,11 @@ namespace ns_wt20_app
 
 		private void start_json_viewer(object sender, RoutedEventArgs e)
 		{
-			var itp = ( ContextMenu )ItemsControl.ItemsControlFromItemContainer(
+			var ctx_menu = ( ContextMenu )ItemsControl.ItemsControlFromItemContainer(
 			( MenuItem )e.OriginalSource
 			);
 			UIElement el =
-				itp.PlacementTarget;
+				ctx_menu.PlacementTarget;
 
 			var tb = el as TextBox;
 
@@ -716,11 +716,11 @@ namespace ns_wt20_app
 
 		private void pretty_json(object sender, RoutedEventArgs e)
 		{
-			var itp = ( ContextMenu )ItemsControl.ItemsControlFromItemContainer(
+			var ctx_menu = ( ContextMenu )ItemsControl.ItemsControlFromItemContainer(
 			( MenuItem )e.OriginalSource
 			);
 			UIElement el =
-				itp.PlacementTarget;
+				ctx_menu.PlacementTarget;
 
 			var tb = el as TextBox;
 
@@ -729,9 +729,9 @@ namespace ns_wt20_app
 				try
 				{
 					object o = fastJSON.JSON.Parse( tb.Text );
-					string key_json = fastJSON.JSON.ToNiceJSON( o );
+					string nice_json = fastJSON.JSON.ToNiceJSON( o );
 
-					tb.Text = key_json;
+					tb.Text = nice_json;
 
 				}
 				catch (Exception ex)
