@@ -97,21 +97,21 @@ namespace ns_clarion {
             get { return _key; }
             // Cuts the value to at most 10 UTF-8 bytes so it fits VARCHAR(10); the change event
             // only fires when the cut value differs from the stored one.
-            set { var p_val = ns_tools.ts_tools.cut_utf8_bytes( value, 10 ); if ( p_val != _key ) { _key = p_val; OnPropertyChanged( cn_key ); } }
+            set { var new_val = ns_tools.ts_tools.cut_utf8_bytes( value, 10 ); if ( new_val != _key ) { _key = new_val; OnPropertyChanged( cn_key ); } }
         }
 
         protected string _name = "";
         [Column(Storage = "_name", DbType = "VARCHAR(30) NOT NULL DEFAULT ''" )]
         public string name {
             get { return _name; }
-            set { var p_val = ns_tools.ts_tools.cut_utf8_bytes( value, 30 ); if ( p_val != _name ) { _name = p_val; OnPropertyChanged( cn_name ); } }
+            set { var new_val = ns_tools.ts_tools.cut_utf8_bytes( value, 30 ); if ( new_val != _name ) { _name = new_val; OnPropertyChanged( cn_name ); } }
         }
 
         protected string _comment = "";
         [Column(Storage = "_comment", DbType = "VARCHAR(80) NOT NULL DEFAULT ''" )]
         public string comment {
             get { return _comment; }
-            set { var p_val = ns_tools.ts_tools.cut_utf8_bytes( value, 80 ); if ( p_val != _comment ) { _comment = p_val; OnPropertyChanged( cn_comment ); } }
+            set { var new_val = ns_tools.ts_tools.cut_utf8_bytes( value, 80 ); if ( new_val != _comment ) { _comment = new_val; OnPropertyChanged( cn_comment ); } }
         }
 
         protected float _crt_insertion_depth = 0;

@@ -104,8 +104,8 @@ public static to_db_prop create_prop(to_db_prop res=null)
 }
 [Column(Storage="_KDNR",DbType="INT NOT NULL DEFAULT '0'")]
 public int KDNR{get{return _KDNR; }
-set{var tv=value;
-   if(tv==_KDNR)return;_KDNR=tv;OnPropertyChanged(cn_KDNR);
+set{var new_val=value;
+   if(new_val==_KDNR)return;_KDNR=new_val;OnPropertyChanged(cn_KDNR);
 }}
 /// <summary>
 /// No change notification and no column of grpos; the value is only set through the join or by
@@ -119,83 +119,83 @@ public string NAME{get{return _NAME.TrimEnd();}
 // Trailing whitespace is removed, then the text is cut to at most 20 UTF-8 bytes to fit
 // VARCHAR(20). Assigning null throws at TrimEnd. The equality check runs on the cut value, so
 // setting a longer text whose first 20 bytes match raises no change.
-set{var tv=ts_tools.cut_utf8_bytes(value.TrimEnd(),20);
-   if(tv==_NAME)return;_NAME=tv;OnPropertyChanged(cn_NAME);
+set{var new_val=ts_tools.cut_utf8_bytes(value.TrimEnd(),20);
+   if(new_val==_NAME)return;_NAME=new_val;OnPropertyChanged(cn_NAME);
 }}
 [Column(Storage="_HGES",DbType="DOUBLE NOT NULL DEFAULT '0'")]
 public Dim HGES{get{return _HGES*Dim.mm;}
 // Stored as a plain millimetre count, rounded by dim2r. For example, 25*Dim.mm is stored as 25 and
 // read back as 25*Dim.mm. The comparison uses the rounded value, so a change smaller than the
 // rounding step fires no notification.
-set{var tv=Dim_tools.dim2r(value/Dim.mm);
-   if(tv==_HGES)return;_HGES=tv;OnPropertyChanged(cn_HGES);
+set{var new_val=Dim_tools.dim2r(value/Dim.mm);
+   if(new_val==_HGES)return;_HGES=new_val;OnPropertyChanged(cn_HGES);
 }}
 [Column(Storage="_LGES",DbType="DOUBLE NOT NULL DEFAULT '0'")]
 public Dim LGES{get{return _LGES*Dim.mm;}
-set{var tv=Dim_tools.dim2r(value/Dim.mm);
-   if(tv==_LGES)return;_LGES=tv;OnPropertyChanged(cn_LGES);
+set{var new_val=Dim_tools.dim2r(value/Dim.mm);
+   if(new_val==_LGES)return;_LGES=new_val;OnPropertyChanged(cn_LGES);
 }}
 [Column(Storage="_TGES",DbType="DOUBLE NOT NULL DEFAULT '0'")]
 public Dim TGES{get{return _TGES*Dim.mm;}
-set{var tv=Dim_tools.dim2r(value/Dim.mm);
-   if(tv==_TGES)return;_TGES=tv;OnPropertyChanged(cn_TGES);
+set{var new_val=Dim_tools.dim2r(value/Dim.mm);
+   if(new_val==_TGES)return;_TGES=new_val;OnPropertyChanged(cn_TGES);
 }}
 [Column(Storage="_HB",DbType="DOUBLE NOT NULL DEFAULT '0'")]
 public Dim HB{get{return _HB*Dim.mm;}
-set{var tv=Dim_tools.dim2r(value/Dim.mm);
-   if(tv==_HB)return;_HB=tv;OnPropertyChanged(cn_HB);
+set{var new_val=Dim_tools.dim2r(value/Dim.mm);
+   if(new_val==_HB)return;_HB=new_val;OnPropertyChanged(cn_HB);
 }}
 [Column(Storage="_LB",DbType="DOUBLE NOT NULL DEFAULT '0'")]
 public Dim LB{get{return _LB*Dim.mm;}
-set{var tv=Dim_tools.dim2r(value/Dim.mm);
-   if(tv==_LB)return;_LB=tv;OnPropertyChanged(cn_LB);
+set{var new_val=Dim_tools.dim2r(value/Dim.mm);
+   if(new_val==_LB)return;_LB=new_val;OnPropertyChanged(cn_LB);
 }}
 [Column(Storage="_RAHO",DbType="DOUBLE NOT NULL DEFAULT '0'")]
 public Dim RAHO{get{return _RAHO*Dim.mm;}
-set{var tv=Dim_tools.dim2r(value/Dim.mm);
-   if(tv==_RAHO)return;_RAHO=tv;OnPropertyChanged(cn_RAHO);
+set{var new_val=Dim_tools.dim2r(value/Dim.mm);
+   if(new_val==_RAHO)return;_RAHO=new_val;OnPropertyChanged(cn_RAHO);
 }}
 [Column(Storage="_RAHU",DbType="DOUBLE NOT NULL DEFAULT '0'")]
 public Dim RAHU{get{return _RAHU*Dim.mm;}
-set{var tv=Dim_tools.dim2r(value/Dim.mm);
-   if(tv==_RAHU)return;_RAHU=tv;OnPropertyChanged(cn_RAHU);
+set{var new_val=Dim_tools.dim2r(value/Dim.mm);
+   if(new_val==_RAHU)return;_RAHU=new_val;OnPropertyChanged(cn_RAHU);
 }}
 [Column(Storage="_RAHL",DbType="DOUBLE NOT NULL DEFAULT '0'")]
 public Dim RAHL{get{return _RAHL*Dim.mm;}
-set{var tv=Dim_tools.dim2r(value/Dim.mm);
-   if(tv==_RAHL)return;_RAHL=tv;OnPropertyChanged(cn_RAHL);
+set{var new_val=Dim_tools.dim2r(value/Dim.mm);
+   if(new_val==_RAHL)return;_RAHL=new_val;OnPropertyChanged(cn_RAHL);
 }}
 [Column(Storage="_RAHR",DbType="DOUBLE NOT NULL DEFAULT '0'")]
 public Dim RAHR{get{return _RAHR*Dim.mm;}
-set{var tv=Dim_tools.dim2r(value/Dim.mm);
-   if(tv==_RAHR)return;_RAHR=tv;OnPropertyChanged(cn_RAHR);
+set{var new_val=Dim_tools.dim2r(value/Dim.mm);
+   if(new_val==_RAHR)return;_RAHR=new_val;OnPropertyChanged(cn_RAHR);
 }}
 [Column(Storage="_EINB",DbType="VARCHAR(1) NOT NULL DEFAULT ''")]
 public string EINB{get{return _EINB.TrimEnd();}
 // A single byte: a non-ASCII character, which needs two or more UTF-8 bytes, cannot be kept whole.
-set{var tv=ts_tools.cut_utf8_bytes(value.TrimEnd(),1);
-   if(tv==_EINB)return;_EINB=tv;OnPropertyChanged(cn_EINB);
+set{var new_val=ts_tools.cut_utf8_bytes(value.TrimEnd(),1);
+   if(new_val==_EINB)return;_EINB=new_val;OnPropertyChanged(cn_EINB);
 }}
 [Column(Storage="_PRIO",DbType="INT NOT NULL DEFAULT '0'")]
 public int PRIO{get{return _PRIO; }
-set{var tv=value;
-   if(tv==_PRIO)return;_PRIO=tv;OnPropertyChanged(cn_PRIO);
+set{var new_val=value;
+   if(new_val==_PRIO)return;_PRIO=new_val;OnPropertyChanged(cn_PRIO);
 }}
 [Column(Storage="_BGRID",DbType="INT NOT NULL DEFAULT '0'")]
 public int BGRID{get{return _BGRID; }
-set{var tv=value;
-   if(tv==_BGRID)return;_BGRID=tv;OnPropertyChanged(cn_BGRID);
+set{var new_val=value;
+   if(new_val==_BGRID)return;_BGRID=new_val;OnPropertyChanged(cn_BGRID);
 }}
 [Column(Storage="_MTYP",DbType="VARCHAR(2) NOT NULL DEFAULT ''")]
 public string MTYP{get{return _MTYP.TrimEnd();}
 // At most two UTF-8 bytes, matching VARCHAR(2).
-set{var tv=ts_tools.cut_utf8_bytes(value.TrimEnd(),2);
-   if(tv==_MTYP)return;_MTYP=tv;OnPropertyChanged(cn_MTYP);
+set{var new_val=ts_tools.cut_utf8_bytes(value.TrimEnd(),2);
+   if(new_val==_MTYP)return;_MTYP=new_val;OnPropertyChanged(cn_MTYP);
 }}
 [Column(Storage="_YRASTER",DbType="DOUBLE NOT NULL DEFAULT '0'")]
 public Dim YRASTER{get{return _YRASTER*Dim.mm;}
-set{var tv=Dim_tools.dim2r(value/Dim.mm);
-   if(tv==_YRASTER)return;_YRASTER=tv;OnPropertyChanged(cn_YRASTER);
+set{var new_val=Dim_tools.dim2r(value/Dim.mm);
+   if(new_val==_YRASTER)return;_YRASTER=new_val;OnPropertyChanged(cn_YRASTER);
 }}
 /// <summary>
 /// Registered as modify_calc in create_prop; it does nothing for this table.
