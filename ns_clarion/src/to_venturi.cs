@@ -343,11 +343,11 @@ public class to_venturi : to_db_ , ti_ini_dict {
     /// anschl_adia 50 mm, anz_kap 4 and kap_adia 12 mm.
     /// </summary>
     private void finalize_ex() {
-        string[] j=ts_tools.split(name, ".");
+        string[] a_part=ts_tools.split(name, ".");
         // With any other part count, or a part that is not an integer, the three values stay as
         // they were, which is 0 for a new record.
         int i_anschl_adia, i_anz_kap, i_kap_adia;
-        if(j.Length==3 && Int32.TryParse(j[0], out i_anschl_adia) && Int32.TryParse(j[1], out i_anz_kap) && Int32.TryParse(j[2], out i_kap_adia)) {
+        if(a_part.Length==3 && Int32.TryParse(a_part[0], out i_anschl_adia) && Int32.TryParse(a_part[1], out i_anz_kap) && Int32.TryParse(a_part[2], out i_kap_adia)) {
             anschl_adia = i_anschl_adia*Dim.mm;
             anz_kap = i_anz_kap;
             kap_adia = i_kap_adia*Dim.mm;

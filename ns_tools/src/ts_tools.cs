@@ -792,22 +792,22 @@ namespace ns_tools
 				return -1;
 			}
 
-			int min_idx = -1;
+			int idx_best = -1;
 			int idx = 0;
 			foreach (var el in l)
 			{
 				var v = f_access(el);
-				// min_idx < 0 makes the first element the starting best whatever f_rel says; the
+				// idx_best < 0 makes the first element the starting best whatever f_rel says; the
 				// strict relation keeps the earliest index on ties, e.g. values 3,1,1 give index
 				// 1.
-				if (min_idx < 0 || f_rel(v, best))
+				if (idx_best < 0 || f_rel(v, best))
 				{
-					min_idx = idx;
+					idx_best = idx;
 					best = v;
 				}
 				++idx;
 			}
-			return min_idx;
+			return idx_best;
 		}
 
 		public static void AddRange<T>(this HashSet<T> target, IEnumerable<T> source)
